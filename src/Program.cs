@@ -1,0 +1,13 @@
+using System;
+
+namespace DynamoServer
+{
+	public class Program
+	{
+		[STAThread]
+		static void Main()
+		{
+			new AboutDialog().ShowDialog();
+		}
+	}
+}
