@@ -215,9 +215,8 @@ namespace DynamoServer
 
 		private void LicenseLink_LinkClicked(object sender, System.Windows.Forms.LinkLabelLinkClickedEventArgs e)
 		{
-			String s = "http://www.gnu.org/licenses/gpl.html";
 			// Opens the page with the shell's default handler for the URL.
-			p = System.Diagnostics.Process.Start(s);
+			p = System.Diagnostics.Process.Start("http://www.gnu.org/licenses/gpl.html");
 		}
 
 		private void AboutDialog_MouseDown(object sender, System.Windows.Forms.MouseEventArgs e)
