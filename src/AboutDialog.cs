@@ -69,7 +69,7 @@ namespace DynamoServer
 			// 
 			this.CloseAboutDialogButton.BackColor = System.Drawing.Color.WhiteSmoke;
 			this.CloseAboutDialogButton.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
-			this.CloseAboutDialogButton.Font = new System.Drawing.Font("Verdana", 9.75F, ((System.Drawing.FontStyle)(System.Drawing.FontStyle.Regular)), ((System.Drawing.GraphicsUnit)(System.Drawing.GraphicsUnit.Point)), ((System.Byte)(0)));
+			this.CloseAboutDialogButton.Font = new System.Drawing.Font("Verdana", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((System.Byte)(0)));
 			this.CloseAboutDialogButton.ForeColor = System.Drawing.Color.DimGray;
 			this.CloseAboutDialogButton.Location = new System.Drawing.Point(120, 200);
 			this.CloseAboutDialogButton.Name = "CloseAboutDialogButton";
@@ -168,7 +168,7 @@ namespace DynamoServer
 			// AboutT3
 			// 
 			this.AboutT3.BackColor = System.Drawing.Color.Transparent;
-			this.AboutT3.Font = new System.Drawing.Font("Microsoft Sans Serif", 6.75F, ((System.Drawing.FontStyle)(System.Drawing.FontStyle.Regular)), ((System.Drawing.GraphicsUnit)(System.Drawing.GraphicsUnit.Point)), ((System.Byte)(0)));
+			this.AboutT3.Font = new System.Drawing.Font("Microsoft Sans Serif", 6.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((System.Byte)(0)));
 			this.AboutT3.ForeColor = System.Drawing.Color.White;
 			this.AboutT3.Location = new System.Drawing.Point(16, 0);
 			this.AboutT3.Name = "AboutT3";
